@@ -1164,7 +1164,7 @@ namespace WXFlexigrid
             sn.Append("hideOnSubmit: " + WX_hideOnSubmit + ",");
             sn.Append("autoload: " + WX_autoload + ",");
             sn.Append("blockOpacity: " + WX_blockOpacity + ",");
-            sn.Append("width: " + WX_width + ",");
+            sn.Append("width: '" + WX_width + "',");
             sn.Append("height: " + WX_height + ",");
             sn.Append("striped : " + WX_striped + ",");
             sn.Append("novstripe : " + WX_novstripe + ",");
