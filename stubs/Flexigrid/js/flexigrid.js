@@ -165,8 +165,7 @@ function flexiexcel(name, grid) {
                     p.sortorder = p.sortorder == 'asc' ? 'desc' : 'asc';
                 }
                 p.sortname = name;
-                $('th', head).removeClass('sorted').children('div').removeClass('sasc sdesc');
-                $('th[abbr="' + name + '"]', head).addClass('sorted').children('div').addClass('s' + p.sortorder);
+                markSorted();
                 if (!p.onChangeSort) {
                     populate();
                     return;
@@ -181,6 +180,11 @@ function flexiexcel(name, grid) {
                     return sign * (x < y ? -1 : x > y ? 1 : 0);
                 });
                 addRows();
+            }
+
+            function markSorted() {
+                $('th', head).removeClass('sorted').children('div').removeClass('sasc sdesc');
+                $('th[abbr="' + p.sortname + '"]', head).addClass('sorted').children('div').addClass('s' + p.sortorder);
             }
 
             function mark(box) {
@@ -256,9 +260,7 @@ function flexiexcel(name, grid) {
                 });
             }
 
-            if (p.sortname) {
-                $('th[abbr="' + p.sortname + '"]', head).addClass('sorted').children('div').addClass('s' + p.sortorder);
-            }
+            markSorted();
             if (p.isSaveChecked && hidden.val()) checked = hidden.val().split(',');
             if (p.autoload) populate();
         });
