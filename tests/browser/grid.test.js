@@ -13,8 +13,10 @@ test('the grid pages, sorts, searches, keeps checked rows and runs its buttons',
         const page = await browser.newPage();
         const rows = '#WXFlexigridLove1 tbody tr';
         const ids = () => page.$$eval(rows, trs => trs.map(tr => tr.id));
+        // The grid's reload button keeps its loading class until the rows of the answer are drawn.
         const load = (click, query) => Promise.all([
-            page.waitForResponse(r => r.url().includes('test1.aspx?') && r.url().includes(query || '')), click]);
+            page.waitForResponse(r => r.url().includes('test1.aspx?') && r.url().includes(query || '')), click])
+            .then(() => page.waitForSelector('.pReload:not(.loading)', { state: 'attached' }));
         const dialog = (selector) => new Promise(resolve => {
             page.once('dialog', d => d.accept().then(() => resolve(d.message())));
             page.click(selector);
