@@ -1163,7 +1163,7 @@ namespace WXFlexigrid
             sn.Append("showTableToggleBtn: " + WX_showToggleBtn + ",");
             sn.Append("hideOnSubmit: " + WX_hideOnSubmit + ",");
             sn.Append("autoload: " + WX_autoload + ",");
-            sn.Append("blockOpacity: " + WX_blockOpacity + ",");
+            sn.Append("blockOpacity: " + WX_blockOpacity.ToString(System.Globalization.CultureInfo.InvariantCulture) + ",");
             sn.Append("width: '" + WX_width + "',");
             sn.Append("height: " + WX_height + ",");
             sn.Append("striped : " + WX_striped + ",");

@@ -30,6 +30,7 @@ namespace WXFlexigrid.Tests
             }
             var start = new ProcessStartInfo("bash", Path.Combine(Root, "003_WXControlShow", "start.sh")) { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port;
+            start.EnvironmentVariables["LANG"] = "de_DE.UTF-8"; // a server culture that writes decimals with a comma
             _site = Process.Start(start);
             for (int i = 0; i < 180; i++)
             {
@@ -86,6 +87,7 @@ namespace WXFlexigrid.Tests
             }
             Assert.Contains("rowIdName: 'CID',", page);
             Assert.Contains("width: 'auto',", page);
+            Assert.Contains("blockOpacity: 0.5,", page);
             Assert.Contains("<input id='hid_checkids_WXFlexigridLove1' type='hidden'", page);
         }
 
