@@ -11,7 +11,7 @@ using Xunit;
 namespace WXFlexigrid.Tests
 {
     /// <summary>
-    /// Starts the site with 003_WXControlShow/start.sh on its own port and stops it at the end.
+    /// Starts the site with WXControlShow/start.sh on its own port and stops it at the end.
     /// </summary>
     public class SiteFixture : IDisposable
     {
@@ -24,11 +24,11 @@ namespace WXFlexigrid.Tests
             string port = Environment.GetEnvironmentVariable("TEST_PORT") ?? "18080";
             BaseUrl = "http://127.0.0.1:" + port + "/";
             Root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(Root, "003_WXControlShow")))
+            while (!Directory.Exists(Path.Combine(Root, "WXControlShow")))
             {
                 Root = Path.GetDirectoryName(Root.TrimEnd('/'));
             }
-            var start = new ProcessStartInfo("bash", Path.Combine(Root, "003_WXControlShow", "start.sh")) { UseShellExecute = false };
+            var start = new ProcessStartInfo("bash", Path.Combine(Root, "WXControlShow", "start.sh")) { UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port;
             start.EnvironmentVariables["LANG"] = "de_DE.UTF-8"; // a server culture that writes decimals with a comma
             _site = Process.Start(start);
