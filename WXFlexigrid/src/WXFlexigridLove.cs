@@ -920,7 +920,7 @@ namespace WXFlexigrid
                 return _WX_isShowOperFunButtonsCollection;
             }
         }
-        private bool WX_isShowExcelBtn＿ = true;
+        private bool WX_isShowExcelBtn_ = true;
 
         /// <summary>
         ///  是否显示导出Excel按钮 default true
@@ -934,8 +934,8 @@ namespace WXFlexigrid
         ]
         public virtual bool WX_isShowExcelBtn
         {
-            get { return WX_isShowExcelBtn＿; }
-            set { WX_isShowExcelBtn＿ = value; }
+            get { return WX_isShowExcelBtn_; }
+            set { WX_isShowExcelBtn_ = value; }
         }
         private bool WX_onChangeSort_ = true;
 
@@ -1071,13 +1071,13 @@ namespace WXFlexigrid
             if (WX_colModelList.Count > 0)
             {
                 sn.Append(" colModel: [");
-                bool flag3 = false;
+                bool hasColumns = false;
                 foreach (WX_colModel item in WX_colModelList)
                 {
-                    string str = "";
+                    string funprocessOption = "";
                     if (item.funprocess.Trim() != "")
                     {
-                        str = "funprocess: " + item.funprocess + ",";
+                        funprocessOption = "funprocess: " + item.funprocess + ",";
                     }
                     sn.Append("{ display: '" + item.display
                         + "', name: '" + item.name
@@ -1086,18 +1086,18 @@ namespace WXFlexigrid
                         + item.sortable + "', align: '"
                         + item.align + "', hide: "
                         + item.hide + ", primarykey: '"
-                        + item.primarykey + "', " + str + " customvalue: '"
+                        + item.primarykey + "', " + funprocessOption + " customvalue: '"
                         + item.customvalue + "' },");
-                    flag3 = true;
+                    hasColumns = true;
                 }
-                if (flag3)
+                if (hasColumns)
                 {
                     sn.Remove(sn.Length - 1, 1);//去除最后一个逗号
                 }
                 sn.Append("],");
             }
             sn.Append(" buttons: [");
-            bool flag = false;
+            bool hasButtons = false;
             foreach (WX_buttons item in WX_buttonsList)
             {
                 sn.Append(" { name: '" + item.name + "', bclass: '" + item.bclass + "', onpress: " + item.onpress + " },");
@@ -1106,19 +1106,19 @@ namespace WXFlexigrid
 
                     sn.Append("{ separator: true },");
                 }
-                flag = true;
+                hasButtons = true;
             }
-            if (flag)
+            if (hasButtons)
             {
                 sn.Remove(sn.Length - 1, 1);//去除最后一个逗号
             }
 
-            if (WX_isShowExcelBtn && flag)
+            if (WX_isShowExcelBtn && hasButtons)
             {
                 sn.Append(" ,{ name: 'Excel', bclass: 'excel', onpress: flexiexcel },");
                 sn.Append("{ separator: true }");
             }
-            else if (WX_isShowExcelBtn && !flag)
+            else if (WX_isShowExcelBtn && !hasButtons)
             {
                 sn.Append(" { name: 'Excel', bclass: 'excel', onpress: flexiexcel },");
                 sn.Append("{ separator: true }");
@@ -1130,13 +1130,13 @@ namespace WXFlexigrid
             if (WX_searchitemsList.Count > 0)
             {
                 sn.Append("searchitems: [");
-                bool flag2 = false;
+                bool hasSearchitems = false;
                 foreach (WX_searchitems item in WX_searchitemsList)
                 {
                     sn.Append("{ display: '" + item.display + "', name: '" + item.name + "', isdefault: " + item.isdefault + " },");
-                    flag2 = true;
+                    hasSearchitems = true;
                 }
-                if (flag2)
+                if (hasSearchitems)
                 {
                     sn.Remove(sn.Length - 1, 1);//去除最后一个逗号
                 }
@@ -1195,13 +1195,13 @@ namespace WXFlexigrid
 
             if (WX_isShowOperFunHeader.Trim() != "")
             {
-                bool flag4 = false;
+                bool hasOperButtons = false;
                 foreach (WX_isShowOperFunButtons item in WX_isShowOperFunButtonList)
                 {
                     sn.Append("{ ttext: '" + item.ttext + "', tclass: '" + item.tclass + "', datafield: '" + item.datafield + "'},");
-                    flag4 = true;
+                    hasOperButtons = true;
                 }
-                if (flag4)
+                if (hasOperButtons)
                 {
                     sn.Remove(sn.Length - 1, 1);//去除最后一个逗号
                 }
