@@ -36,9 +36,7 @@ namespace WXControlShow
 
                     if (flexiexcel == "excel")
                     {
-                        var context = Context;
-
-                        WXFlexigridExcel.ExportExcel(context, GetDataExcel(rowIdName, pageindex, pagesize, qtype, query, sortname, sortorder));
+                        WXFlexigridExcel.ExportExcel(Context, GetDataExcel(rowIdName, pageindex, pagesize, qtype, query, sortname, sortorder));
                     }
                     else
                     {
